@@ -46,12 +46,12 @@ namespace Predictor1
 
         private void expChart1 ()
         {
-            // The valid column range comes from the width of the first original row. The parse
-            // below checks only the format, not the range.
+            // The valid column range comes from the width of the first original row. A number
+            // out of that range gets the same message as one that does not parse.
             int ss = f.myThread1.myList_OriginalData[0].Length;
             int ResultForCharN = 0;
 
-            try { ResultForCharN = int.Parse(f.textBox4.Text); }
+            try { ResultForCharN = int.Parse(f.textBox4.Text); if (ResultForCharN < 0 || ResultForCharN >= ss) throw new ArgumentOutOfRangeException(); }
             catch { f.h80.appendLine("Invalid char number.\nPlease enter a number between 0 and " + (ss - 1)); return; }
             
 
@@ -90,7 +90,7 @@ namespace Predictor1
             int ss = f.myThread10.myList_OriginalData[0].Length;
             int ResultForCharN = 0;
 
-            try { ResultForCharN = int.Parse(f.textBox4.Text); }
+            try { ResultForCharN = int.Parse(f.textBox4.Text); if (ResultForCharN < 0 || ResultForCharN >= ss) throw new ArgumentOutOfRangeException(); }
             catch { f.h80.appendLine("Invalid char number.\nPlease enter a number between 0 and " + (ss - 1)); return; }
             chart1.Series["Original"].Points.Clear();
             chart1.Series["Forecast"].Points.Clear();
@@ -130,7 +130,7 @@ namespace Predictor1
             int ss = f.myThread1.myList_OriginalData[0].Length;
             int ResultForCharN = 0;
 
-            try { ResultForCharN = int.Parse(f.textBox4.Text); }
+            try { ResultForCharN = int.Parse(f.textBox4.Text); if (ResultForCharN < 0 || ResultForCharN >= ss) throw new ArgumentOutOfRangeException(); }
             catch { f.h80.appendLine("Invalid char number.\nPlease enter a number between 0 and " + (ss - 1)); return; }
 
             
@@ -156,7 +156,7 @@ namespace Predictor1
             int ss = f.myThread10.myList_OriginalData[0].Length;
             int ResultForCharN = 0;
 
-            try { ResultForCharN = int.Parse(f.textBox4.Text); }
+            try { ResultForCharN = int.Parse(f.textBox4.Text); if (ResultForCharN < 0 || ResultForCharN >= ss) throw new ArgumentOutOfRangeException(); }
             catch { f.h80.appendLine("Invalid char number.\nPlease enter a number between 0 and " + (ss - 1)); return; }
 
             chart1.Series["Original"].Points.Clear();

@@ -165,6 +165,11 @@ namespace Predictor1.Tests
                 f.textBox4.Text = "";
                 Ui.click(f, "Chart", "Large Chart");
                 Assert.Contains("Invalid char number.\nPlease enter a number between 0 and 1", Ui.output(f));
+
+                f.Controls["richTextBox1"].Text = "";
+                f.textBox4.Text = "2";
+                Ui.click(f, "Chart", "Large Chart");
+                Assert.Contains("Invalid char number.\nPlease enter a number between 0 and 1", Ui.output(f));
                 closeCharts();
             }
         }
