@@ -11,7 +11,7 @@ namespace Predictor1
     /// </summary>
     public partial class Form1 : Form
     {
-        internal OutputWriter h80;
+        internal OutputWriter output;
         public Predictor z;            // trained, and recognises the recognition file
         public Predictor zSequence;    // encodes the data file's sequence into windows
         public GUIParameters guiParameters = new GUIParameters();
@@ -25,9 +25,9 @@ namespace Predictor1
         public Form1()
         {
             InitializeComponent();
-            h80 = new OutputWriter(richTextBox1);
-            z = new Predictor(h80.appendLine);
-            zSequence = new Predictor(h80.appendLine);
+            output = new OutputWriter(richTextBox1);
+            z = new Predictor(output.appendLine);
+            zSequence = new Predictor(output.appendLine);
             helper = new Helper(this);
             myThread1 = new MyThread_Sequence1(this);
             myThread10 = new MyThread_Sequence10(this);
@@ -71,7 +71,7 @@ namespace Predictor1
             }
             double error = sum / n;
             setText5(error + "");
-            h80.appendLine("Error: " + error);
+            output.appendLine("Error: " + error);
             canChart = t.myList_Results.Count > t.myList_OriginalData.Count;
         }
 
@@ -89,10 +89,10 @@ namespace Predictor1
             if (trained)
             {
                 guiParameters.linear0_exp1 = linear0_exp1;
-                h80.appendLine("Training done: " + textBox1.Text);
+                output.appendLine("Training done: " + textBox1.Text);
             }
             else
-                h80.appendLine("Training fails! Cannot read " + (Predictor.W + 1) + " or more records from the data file '" + textBox1.Text + "'.");
+                output.appendLine("Training fails! Cannot read " + (Predictor.W + 1) + " or more records from the data file '" + textBox1.Text + "'.");
         }
 
         private void linearToolStripMenuItem_Click(object sender, EventArgs e)

@@ -27,7 +27,7 @@ namespace Predictor1
         {
             if (f.canChart == false)
             {
-                f.h80.appendLine("No Data!");
+                f.output.appendLine("No Data!");
                 return;
             }
 
@@ -52,7 +52,7 @@ namespace Predictor1
             int ResultForCharN = 0;
 
             try { ResultForCharN = int.Parse(f.textBox4.Text); if (ResultForCharN < 0 || ResultForCharN >= ss) throw new ArgumentOutOfRangeException(); }
-            catch { f.h80.appendLine("Invalid char number.\nPlease enter a number between 0 and " + (ss - 1)); return; }
+            catch { f.output.appendLine("Invalid char number.\nPlease enter a number between 0 and " + (ss - 1)); return; }
             
 
             chart1.Series["Original"].Points.Clear();
@@ -91,7 +91,7 @@ namespace Predictor1
             int ResultForCharN = 0;
 
             try { ResultForCharN = int.Parse(f.textBox4.Text); if (ResultForCharN < 0 || ResultForCharN >= ss) throw new ArgumentOutOfRangeException(); }
-            catch { f.h80.appendLine("Invalid char number.\nPlease enter a number between 0 and " + (ss - 1)); return; }
+            catch { f.output.appendLine("Invalid char number.\nPlease enter a number between 0 and " + (ss - 1)); return; }
             chart1.Series["Original"].Points.Clear();
             chart1.Series["Forecast"].Points.Clear();
 
@@ -131,7 +131,7 @@ namespace Predictor1
             int ResultForCharN = 0;
 
             try { ResultForCharN = int.Parse(f.textBox4.Text); if (ResultForCharN < 0 || ResultForCharN >= ss) throw new ArgumentOutOfRangeException(); }
-            catch { f.h80.appendLine("Invalid char number.\nPlease enter a number between 0 and " + (ss - 1)); return; }
+            catch { f.output.appendLine("Invalid char number.\nPlease enter a number between 0 and " + (ss - 1)); return; }
 
             
             chart1.Series["Original"].Points.Clear();
@@ -157,7 +157,7 @@ namespace Predictor1
             int ResultForCharN = 0;
 
             try { ResultForCharN = int.Parse(f.textBox4.Text); if (ResultForCharN < 0 || ResultForCharN >= ss) throw new ArgumentOutOfRangeException(); }
-            catch { f.h80.appendLine("Invalid char number.\nPlease enter a number between 0 and " + (ss - 1)); return; }
+            catch { f.output.appendLine("Invalid char number.\nPlease enter a number between 0 and " + (ss - 1)); return; }
 
             chart1.Series["Original"].Points.Clear();
             chart1.Series["Forecast"].Points.Clear();

@@ -17,9 +17,9 @@ namespace Predictor1
         {
             for (int a = 0; a < dArrayResults.Length; a++ )
             {
-                f.h80.appendText(String.Format("{0:#,#.00}", dArrayResults[a]) + "\t");
+                f.output.appendText(String.Format("{0:#,#.00}", dArrayResults[a]) + "\t");
             }
-            f.h80.appendLine("");
+            f.output.appendLine("");
 
         }
 
@@ -30,9 +30,9 @@ namespace Predictor1
         {
             for (int a = 0; a < dArrayResults.Length; a++)
             {
-                f.h80.appendText(dArrayResults[a] + "\t");
+                f.output.appendText(dArrayResults[a] + "\t");
             }
-            f.h80.appendLine("");
+            f.output.appendLine("");
 
         }
     }

@@ -23,7 +23,7 @@ namespace Predictor1
             // when the linear/exponential flag is also wrong.
             if (f.z.x.isTrained() == false)
             {
-                f.h80.appendLine("Please train first!");
+                f.output.appendLine("Please train first!");
                 return;
             }
 
@@ -31,7 +31,7 @@ namespace Predictor1
             // forecast after exponential training is refused rather than run on the wrong model.
             if (f.guiParameters.linear0_exp1 == 1)
             {
-                f.h80.appendLine("Please train using liner option!");
+                f.output.appendLine("Please train using liner option!");
                 return;
             }
 
@@ -72,13 +72,13 @@ namespace Predictor1
         {
             if (f.guiParameters.linear0_exp1 == 1)
             {
-                f.h80.appendLine("Please Liner train first!");
+                f.output.appendLine("Please Liner train first!");
                 return;
             }
 
             if (f.z.x.isTrained() == false)
             {
-                f.h80.appendLine("Please train first!");
+                f.output.appendLine("Please train first!");
                 return;
             }
 
@@ -114,13 +114,13 @@ namespace Predictor1
         {
             if (f.z.x.isTrained() == false)
             {
-                f.h80.appendLine("Please train first!");
+                f.output.appendLine("Please train first!");
                 return;
             }
 
             if (f.guiParameters.linear0_exp1 == 1)
             {
-                f.h80.appendLine("Please train using liner option!");
+                f.output.appendLine("Please train using liner option!");
                 return;
             }
 
@@ -155,13 +155,13 @@ namespace Predictor1
         {
             if (f.guiParameters.linear0_exp1 == 1)
             {
-                f.h80.appendLine("Please Liner train first!");
+                f.output.appendLine("Please Liner train first!");
                 return;
             }
 
             if (f.z.x.isTrained() == false)
             {
-                f.h80.appendLine("Please train first!");
+                f.output.appendLine("Please train first!");
                 return;
             }
 
@@ -200,13 +200,13 @@ namespace Predictor1
         {
             if (f.z.x.isTrained() == false)
             {
-                f.h80.appendLine("Please train first!");
+                f.output.appendLine("Please train first!");
                 return;
             }
 
             if (f.guiParameters.linear0_exp1 == 0)
             {
-                f.h80.appendLine("Please Exponential Train first!");
+                f.output.appendLine("Please Exponential Train first!");
                 return;
             }
 
@@ -233,13 +233,13 @@ namespace Predictor1
         {
             if (f.z.x.isTrained() == false)
             {
-                f.h80.appendLine("Please train first!");
+                f.output.appendLine("Please train first!");
                 return;
             }
 
             if (f.guiParameters.linear0_exp1 == 0)
             {
-                f.h80.appendLine("Please Exponential Train first!");
+                f.output.appendLine("Please Exponential Train first!");
                 return;
             }
 
@@ -268,13 +268,13 @@ namespace Predictor1
         {
             if (f.z.x.isTrained() == false)
             {
-                f.h80.appendLine("Please train first!");
+                f.output.appendLine("Please train first!");
                 return;
             }
 
             if (f.guiParameters.linear0_exp1 == 0)
             {
-                f.h80.appendLine("Please Exponential Train first!");
+                f.output.appendLine("Please Exponential Train first!");
                 return;
             }
 
@@ -300,13 +300,13 @@ namespace Predictor1
         {
             if (f.z.x.isTrained() == false)
             {
-                f.h80.appendLine("Please train first!");
+                f.output.appendLine("Please train first!");
                 return;
             }
 
             if (f.guiParameters.linear0_exp1 == 0)
             {
-                f.h80.appendLine("Please Exponential Train first!");
+                f.output.appendLine("Please Exponential Train first!");
                 return;
             }
 

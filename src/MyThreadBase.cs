@@ -70,8 +70,8 @@ namespace Predictor1
         {
             if (canPrint)
             {
-                f.h80.appendLine("Neural Forecast Data: " + this.myList_Neuraldata.Count);
-                f.h80.appendLine("Original Data: " + this.myList_OriginalData.Count);
+                f.output.appendLine("Neural Forecast Data: " + this.myList_Neuraldata.Count);
+                f.output.appendLine("Original Data: " + this.myList_OriginalData.Count);
             }
 
             this.myList_Results = null;
@@ -97,14 +97,14 @@ namespace Predictor1
                 oWrite.Close();
 
                 if (canPrint)
-                    f.h80.appendLine(s + "\n");
+                    f.output.appendLine(s + "\n");
 
                 return true;
 
             }
             catch (Exception e)
             {
-                f.h80.appendText(e.ToString());
+                f.output.appendText(e.ToString());
                 return false;
             }
         }
@@ -200,7 +200,7 @@ namespace Predictor1
             else
                 (f.helper).printDArray(dArrayResults);
 
-            f.h80.appendLine("");
+            f.output.appendLine("");
             return true;
         }
         internal double[] dArrayResults = null;
@@ -218,12 +218,12 @@ namespace Predictor1
 
                 if (abmRecognitionTextList_Reco == null)
                 {
-                    f.h80.appendLine("Training fails!");
+                    f.output.appendLine("Training fails!");
                     return false;
                 }
                 if (abmRecognitionTextList_Reco.Count == 0)
                 {
-                    f.h80.appendLine("Training fails!");
+                    f.output.appendLine("Training fails!");
                     return false;
                 }
                 return true;
@@ -236,12 +236,12 @@ namespace Predictor1
 
                 if (abmRecognitionTextList_Reco == null)
                 {
-                    f.h80.appendLine("Training fails!");
+                    f.output.appendLine("Training fails!");
                     return false;
                 }
                 if (abmRecognitionTextList_Reco.Count == 0)
                 {
-                    f.h80.appendLine("Training fails!!");
+                    f.output.appendLine("Training fails!!");
                     return false;
                 }
                 return true;
@@ -262,9 +262,9 @@ namespace Predictor1
                 double[] dArray = abmRecognitionTextList_Reco1[j];
                 for (int i = 0; i < dArray.Length; i++)
                 {
-                    f.h80.appendText(dArray[i] + "\t");
+                    f.output.appendText(dArray[i] + "\t");
                 }
-                f.h80.appendLine("");
+                f.output.appendLine("");
             }
         }
         /// <summary>

@@ -188,7 +188,7 @@ namespace Predictor1
             // length stays constant while the list grows by one per step.
             for (int b = 0; b < 10; b++)
             {
-                f.h80.appendLine("" + b);
+                f.output.appendLine("" + b);
                 abmRecognitionTextList_Reco1.Clear();
                 double[] temp = abmRecognitionTextList_Reco[0];
 
@@ -218,11 +218,11 @@ namespace Predictor1
                 // A null string is only reported; it is still written to the file below.
                 if (strRecognition == null)
                 {
-                    f.h80.appendLine("Recognition string error!");
+                    f.output.appendLine("Recognition string error!");
                 }
                 
                 if (canPrint)
-                    f.h80.appendLine(strRecognition);
+                    f.output.appendLine(strRecognition);
 
                 // The recognition step reads this file, so it must be written and closed first.
                 StreamWriter sw = new StreamWriter(f.z.x.getRecognitionFile());
@@ -244,12 +244,12 @@ namespace Predictor1
 
                 if (dArrayResults == null)
                 {
-                    f.h80.appendLine("Recognition error!");
+                    f.output.appendLine("Recognition error!");
                 }
                 else
                 {
                     step5e_PrintPredictedResults(b);
-                    f.h80.appendLine("");
+                    f.output.appendLine("");
                     // Only successful predictions reach the chart list, so it may hold fewer than
                     // ten entries.
                     if (addToChart)
@@ -282,7 +282,7 @@ namespace Predictor1
 
             for (int b = 0; b < 10; b++)
             {
-                f.h80.appendLine("" + b);
+                f.output.appendLine("" + b);
                 abmRecognitionTextList_Reco1.Clear();
                 double[] temp = abmRecognitionTextList_Reco[0];
 
@@ -303,7 +303,7 @@ namespace Predictor1
 
                 if (strRecognition == null)
                 {
-                    f.h80.appendLine("Recognition string error!");
+                    f.output.appendLine("Recognition string error!");
                 }
                 
                 StreamWriter sw = new StreamWriter(f.z.x.getRecognitionFile());
@@ -322,12 +322,12 @@ namespace Predictor1
 
                 if (dArrayResults == null)
                 {
-                    f.h80.appendLine("Recognition error!");
+                    f.output.appendLine("Recognition error!");
                 }
                 else
                 {
                     step5e_PrintPredictedResults(b);
-                    f.h80.appendLine("");
+                    f.output.appendLine("");
                     if (addToChart)
                         myList_Results.Add(dArrayResults);
 
@@ -359,7 +359,7 @@ namespace Predictor1
 
             for (int b = 0; b < Predict10; b++)
             {
-                f.h80.appendLine("" + b);
+                f.output.appendLine("" + b);
                 abmRecognitionTextList_Reco1.Clear();
                 double[] temp = abmRecognitionTextList_Reco[0];
 
@@ -384,11 +384,11 @@ namespace Predictor1
 
                 if (strRecognition == null)
                 {
-                    f.h80.appendLine("Recognition string error!");
+                    f.output.appendLine("Recognition string error!");
                 }
 
                 if (canPrint)
-                    f.h80.appendLine(strRecognition);
+                    f.output.appendLine(strRecognition);
 
                 StreamWriter sw = new StreamWriter(f.z.x.getRecognitionFile());
                 sw.Write(strRecognition);
@@ -416,12 +416,12 @@ namespace Predictor1
 
                 if (dArrayResults1 == null)
                 {
-                    f.h80.appendLine("Recognition error!");
+                    f.output.appendLine("Recognition error!");
                 }
                 else
                 {
                     f.helper.printDArray(dArrayResults1);
-                    f.h80.appendLine("");
+                    f.output.appendLine("");
                     if (addToChart)
                         myList_Results.Add(dArrayResults1);
 

@@ -48,8 +48,8 @@ namespace Predictor1
 
             myList_OriginalData = f.zSequence.y.predictorEncodeBinaryLinearList_Original();
 
-            f.h80.appendLine(myList_Neuraldata.Count + "");
-            f.h80.appendLine(myList_OriginalData.Count + "");
+            f.output.appendLine(myList_Neuraldata.Count + "");
+            f.output.appendLine(myList_OriginalData.Count + "");
 
             myList_Results = null;
             myList_Results = new System.Collections.Generic.List<double[]>();
@@ -61,7 +61,7 @@ namespace Predictor1
                 string s = myList_Neuraldata[i].ToString();
 
                 string s1 = "*" + '\r' + "\n" + i + '\r' + "\n" + "*" + '\r' + "\n" + s + '\r' + "\n";
-                f.h80.appendText(s + "\n");
+                f.output.appendText(s + "\n");
                 
                 Thread.Sleep(250);
             }
