@@ -12,8 +12,8 @@ namespace Predictor1
     public partial class Form1 : Form
     {
         internal OutputWriter output;
-        public Predictor z;            // trained, and recognises the recognition file
-        public Predictor zSequence;    // encodes the data file's sequence into windows
+        public Predictor predictor;            // trained, and recognises the recognition file
+        public Predictor sequencePredictor;    // encodes the data file's sequence into windows
         public GUIParameters guiParameters = new GUIParameters();
         internal Helper helper;
         public bool canChart = false;
@@ -26,8 +26,8 @@ namespace Predictor1
         {
             InitializeComponent();
             output = new OutputWriter(richTextBox1);
-            z = new Predictor(output.appendLine);
-            zSequence = new Predictor(output.appendLine);
+            predictor = new Predictor(output.appendLine);
+            sequencePredictor = new Predictor(output.appendLine);
             helper = new Helper(this);
             myThread1 = new MyThread_Sequence1(this);
             myThread10 = new MyThread_Sequence10(this);
@@ -77,8 +77,8 @@ namespace Predictor1
 
         private void setTrainingFile()
         {
-            z.x.setTrainingFile(textBox1.Text);
-            zSequence.x.setTrainingFile(textBox1.Text);
+            predictor.x.setTrainingFile(textBox1.Text);
+            sequencePredictor.x.setTrainingFile(textBox1.Text);
         }
 
         /// <summary>
@@ -100,13 +100,13 @@ namespace Predictor1
             setTrainingFile();
             bool trained;
             if (guiParameters.bm_mode == 1 && guiParameters.int0_real1 == 0)
-                trained = z.predictorBinaryLinearPlusInt_Train();
+                trained = predictor.predictorBinaryLinearPlusInt_Train();
             else if (guiParameters.bm_mode == 2 && guiParameters.int0_real1 == 0)
-                trained = z.predictorBinaryLinearMinusInt_Train();
+                trained = predictor.predictorBinaryLinearMinusInt_Train();
             else if (guiParameters.bm_mode == 1)
-                trained = z.predictorBinaryLinearPlusReal_Train();
+                trained = predictor.predictorBinaryLinearPlusReal_Train();
             else
-                trained = z.predictorBinaryLinearMinusReal_Train();
+                trained = predictor.predictorBinaryLinearMinusReal_Train();
             trainingDone(trained, 0);
         }
 
@@ -114,9 +114,9 @@ namespace Predictor1
         {
             setTrainingFile();
             if (guiParameters.bm_mode == 1)
-                trainingDone(z.predictorBinaryExpPlus_Train(), 1);
+                trainingDone(predictor.predictorBinaryExpPlus_Train(), 1);
             else
-                trainingDone(z.predictorBinaryExpMinus_Train(), 1);
+                trainingDone(predictor.predictorBinaryExpMinus_Train(), 1);
         }
 
         private void linearHistory1ToolStripMenuItem_Click(object sender, EventArgs e)
@@ -166,7 +166,7 @@ namespace Predictor1
 
         private void exponentialPlusToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            zSequence.x.setTrainingFile(textBox1.Text);
+            sequencePredictor.x.setTrainingFile(textBox1.Text);
             ThreadPool.QueueUserWorkItem(myThread1.startExpTestPlus);
         }
 

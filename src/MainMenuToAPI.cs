@@ -21,7 +21,7 @@ namespace Predictor1
         {
             // The trained check comes first here, so an untrained model reports "train first" even
             // when the linear/exponential flag is also wrong.
-            if (f.z.x.isTrained() == false)
+            if (f.predictor.x.isTrained() == false)
             {
                 f.output.appendLine("Please train first!");
                 return;
@@ -76,7 +76,7 @@ namespace Predictor1
                 return;
             }
 
-            if (f.z.x.isTrained() == false)
+            if (f.predictor.x.isTrained() == false)
             {
                 f.output.appendLine("Please train first!");
                 return;
@@ -91,19 +91,19 @@ namespace Predictor1
             // form does not respond until they return.
             if (f.guiParameters.bm_mode == 1 && f.guiParameters.int0_real1 == 0)
             {
-                f.z.predictorBinaryLinearPlusInt_Predict(true);
+                f.predictor.predictorBinaryLinearPlusInt_Predict(true);
             }
             if (f.guiParameters.bm_mode == 2 && f.guiParameters.int0_real1 == 0)
             {
-                f.z.predictorBinaryLinearMinusInt_Predict(true);
+                f.predictor.predictorBinaryLinearMinusInt_Predict(true);
             }
             if (f.guiParameters.bm_mode == 1 && f.guiParameters.int0_real1 == 1)
             {
-                f.z.predictorBinaryLinearPlusReal_Predict(true);
+                f.predictor.predictorBinaryLinearPlusReal_Predict(true);
             }
             if (f.guiParameters.bm_mode == 2 && f.guiParameters.int0_real1 == 1)
             {
-                f.z.predictorBinaryLinearMinusReal_Predict(true);
+                f.predictor.predictorBinaryLinearMinusReal_Predict(true);
             }
         }
        
@@ -112,7 +112,7 @@ namespace Predictor1
 
         public void linear_history_10prediction()
         {
-            if (f.z.x.isTrained() == false)
+            if (f.predictor.x.isTrained() == false)
             {
                 f.output.appendLine("Please train first!");
                 return;
@@ -159,7 +159,7 @@ namespace Predictor1
                 return;
             }
 
-            if (f.z.x.isTrained() == false)
+            if (f.predictor.x.isTrained() == false)
             {
                 f.output.appendLine("Please train first!");
                 return;
@@ -198,7 +198,7 @@ namespace Predictor1
 
         public void exp_history_1prediction()
         {
-            if (f.z.x.isTrained() == false)
+            if (f.predictor.x.isTrained() == false)
             {
                 f.output.appendLine("Please train first!");
                 return;
@@ -231,7 +231,7 @@ namespace Predictor1
 
         public void exp_Nohistory_1prediction()
         {
-            if (f.z.x.isTrained() == false)
+            if (f.predictor.x.isTrained() == false)
             {
                 f.output.appendLine("Please train first!");
                 return;
@@ -253,11 +253,11 @@ namespace Predictor1
             // the calling thread.
             if (f.guiParameters.bm_mode == 1)
             {
-                f.z.predictorBinaryExpPlus_Predict(true);
+                f.predictor.predictorBinaryExpPlus_Predict(true);
             }
             if (f.guiParameters.bm_mode == 2)
             {
-                f.z.predictorBinaryExpMinus_Predict(true);
+                f.predictor.predictorBinaryExpMinus_Predict(true);
             }
         }
 
@@ -266,7 +266,7 @@ namespace Predictor1
 
         public void exp_history_10prediction()
         {
-            if (f.z.x.isTrained() == false)
+            if (f.predictor.x.isTrained() == false)
             {
                 f.output.appendLine("Please train first!");
                 return;
@@ -298,7 +298,7 @@ namespace Predictor1
 
         public void exp_Nohistory_10prediction()
         {
-            if (f.z.x.isTrained() == false)
+            if (f.predictor.x.isTrained() == false)
             {
                 f.output.appendLine("Please train first!");
                 return;

@@ -39,13 +39,13 @@ namespace Predictor1
                 if (f.guiParameters.int0_real1 == 0) // use int
                 {
                     this.myList_Neuraldata = null;
-                    this.myList_Neuraldata = f.zSequence.y.predictorEncodeBinaryLinearList_Neural(f.z.y.getMax(), f.z.y.getMin(), f.guiParameters.bm_mode);
+                    this.myList_Neuraldata = f.sequencePredictor.y.predictorEncodeBinaryLinearList_Neural(f.predictor.y.getMax(), f.predictor.y.getMin(), f.guiParameters.bm_mode);
                     return true;
                 }
                 if (f.guiParameters.int0_real1 == 1) // use real
                 {
                     this.myList_Neuraldata = null;
-                    this.myList_Neuraldata = f.zSequence.y.predictorEncodeBinaryLinearList_Neural(f.z.y.getMax(), f.z.y.getMin(), f.guiParameters.bm_mode);
+                    this.myList_Neuraldata = f.sequencePredictor.y.predictorEncodeBinaryLinearList_Neural(f.predictor.y.getMax(), f.predictor.y.getMin(), f.guiParameters.bm_mode);
                     return true;
                 }
 
@@ -54,7 +54,7 @@ namespace Predictor1
             else if (f.guiParameters.linear0_exp1 == 1) // use exp
             {
                 this.myList_Neuraldata = null;
-                this.myList_Neuraldata = f.zSequence.y.predictorEncodeBinaryExpList_Neural(f.z.y.getMax(), f.z.y.getMin(), f.guiParameters.bm_mode);
+                this.myList_Neuraldata = f.sequencePredictor.y.predictorEncodeBinaryExpList_Neural(f.predictor.y.getMax(), f.predictor.y.getMin(), f.guiParameters.bm_mode);
                 return true;
             }
 
@@ -90,7 +90,7 @@ namespace Predictor1
             {
                 
                 System.IO.StreamWriter oWrite;
-                oWrite = new System.IO.StreamWriter(f.z.x.getRecognitionFile());
+                oWrite = new System.IO.StreamWriter(f.predictor.x.getRecognitionFile());
                 string myline;
                 myline = "*" + '\r' + "\n" + i + '\r' + "\n*" + '\r' + "\n" + s + '\r' + "\n";
                 oWrite.Write(myline);
@@ -126,9 +126,9 @@ namespace Predictor1
                       // bm_mode 1 selects Plus and 2 selects Minus. The call runs and returns true
                       // even if the predictor gives back null.
                       if (f.guiParameters.bm_mode == 1)
-                          dArrayResults = f.z.predictorBinaryLinearPlusInt_PredictMaxAvg(false, f.guiParameters.max0_avg1);
+                          dArrayResults = f.predictor.predictorBinaryLinearPlusInt_PredictMaxAvg(false, f.guiParameters.max0_avg1);
                       else if (f.guiParameters.bm_mode == 2)
-                          dArrayResults = f.z.predictorBinaryLinearMinusInt_PredictMaxAvg(false, f.guiParameters.max0_avg1);
+                          dArrayResults = f.predictor.predictorBinaryLinearMinusInt_PredictMaxAvg(false, f.guiParameters.max0_avg1);
                       else
                           return false;
                       return true;
@@ -136,9 +136,9 @@ namespace Predictor1
                   else if (f.guiParameters.int0_real1 == 1) // use real
                   {
                       if (f.guiParameters.bm_mode == 1)
-                          dArrayResults = f.z.predictorBinaryLinearPlusReal_PredictMaxAvg(false, f.guiParameters.max0_avg1);
+                          dArrayResults = f.predictor.predictorBinaryLinearPlusReal_PredictMaxAvg(false, f.guiParameters.max0_avg1);
                       else if (f.guiParameters.bm_mode == 2)
-                          dArrayResults = f.z.predictorBinaryLinearMinusReal_PredictMaxAvg(false, f.guiParameters.max0_avg1);
+                          dArrayResults = f.predictor.predictorBinaryLinearMinusReal_PredictMaxAvg(false, f.guiParameters.max0_avg1);
                       else
                           return false;
                       return true;
@@ -157,13 +157,13 @@ namespace Predictor1
 
                 // we have to use setCurrentRecord(); 
                 // so the txn can be saved as current into Pub and Pri
-                f.z.y.predictorDecodeBinaryExpSetCurrentRecord(saveArray);
+                f.predictor.y.predictorDecodeBinaryExpSetCurrentRecord(saveArray);
 
                 dArrayResults = null;
                 if (f.guiParameters.bm_mode == 1)
-                    dArrayResults = f.z.predictorBinaryExpPlus_PredictMaxAvg(false, f.guiParameters.max0_avg1);
+                    dArrayResults = f.predictor.predictorBinaryExpPlus_PredictMaxAvg(false, f.guiParameters.max0_avg1);
                 else if (f.guiParameters.bm_mode == 2)
-                    dArrayResults = f.z.predictorBinaryExpMinus_PredictMaxAvg(false, f.guiParameters.max0_avg1);
+                    dArrayResults = f.predictor.predictorBinaryExpMinus_PredictMaxAvg(false, f.guiParameters.max0_avg1);
                 else
                     return false;
                 return true;
@@ -214,7 +214,7 @@ namespace Predictor1
             if (f.guiParameters.linear0_exp1 == 0) // use linear
             {
                 abmRecognitionTextList_Reco = null;
-                abmRecognitionTextList_Reco = f.zSequence.y.predictorEncodeBinaryLinearList_Original_Reco();
+                abmRecognitionTextList_Reco = f.sequencePredictor.y.predictorEncodeBinaryLinearList_Original_Reco();
 
                 if (abmRecognitionTextList_Reco == null)
                 {
@@ -232,7 +232,7 @@ namespace Predictor1
             else if (f.guiParameters.linear0_exp1 == 1) // use exp
             {
                 abmRecognitionTextList_Reco = null;
-                abmRecognitionTextList_Reco = f.zSequence.y.predictorEncodeBinaryExpList_Original_Reco();
+                abmRecognitionTextList_Reco = f.sequencePredictor.y.predictorEncodeBinaryExpList_Original_Reco();
 
                 if (abmRecognitionTextList_Reco == null)
                 {

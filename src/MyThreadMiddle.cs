@@ -36,7 +36,7 @@ namespace Predictor1
             // Reloaded on every run so a list from an earlier run is never printed against new
             // data.
             myList_OriginalData = null;
-            myList_OriginalData = f.zSequence.y.predictorEncodeBinaryLinearList_Original();
+            myList_OriginalData = f.sequencePredictor.y.predictorEncodeBinaryLinearList_Original();
 
 
             booval = step4_init();
@@ -83,7 +83,7 @@ namespace Predictor1
             if (!booval) return;
 
             myList_OriginalData = null;
-            myList_OriginalData = f.zSequence.y.predictorEncodeBinaryLinearList_Original();
+            myList_OriginalData = f.sequencePredictor.y.predictorEncodeBinaryLinearList_Original();
 
 
             booval = step4_init();
@@ -126,7 +126,7 @@ namespace Predictor1
             if (!booval) return;
 
             myList_OriginalData = null;
-            myList_OriginalData = f.zSequence.y.predictorEncodeBinaryLinearList_Original();
+            myList_OriginalData = f.sequencePredictor.y.predictorEncodeBinaryLinearList_Original();
 
 
             booval = step4_init();
@@ -210,10 +210,10 @@ namespace Predictor1
 
                 // Copies the trained scaling range so predicted values encode on the same scale as
                 // training data.
-                f.zSequence.y.setMax(f.z.y.getMax());
-                f.zSequence.y.setMin(f.z.y.getMin());
+                f.sequencePredictor.y.setMax(f.predictor.y.getMax());
+                f.sequencePredictor.y.setMin(f.predictor.y.getMin());
                 // num + 1 records are declared, leaving room for the value to be predicted.
-                string strRecognition = f.zSequence.y.predictorEncodeBinaryLinearString_Neural(theDoubleArray, f.guiParameters.bm_mode, num + 1, inputPer);
+                string strRecognition = f.sequencePredictor.y.predictorEncodeBinaryLinearString_Neural(theDoubleArray, f.guiParameters.bm_mode, num + 1, inputPer);
 
                 // A null string is only reported; it is still written to the file below.
                 if (strRecognition == null)
@@ -225,7 +225,7 @@ namespace Predictor1
                     f.output.appendLine(strRecognition);
 
                 // The recognition step reads this file, so it must be written and closed first.
-                StreamWriter sw = new StreamWriter(f.z.x.getRecognitionFile());
+                StreamWriter sw = new StreamWriter(f.predictor.x.getRecognitionFile());
                 sw.Write(strRecognition);
                 sw.Close();
                 Thread.Sleep(50);
@@ -297,16 +297,16 @@ namespace Predictor1
                 getDouble1();
 
 
-                f.zSequence.y.setMax(f.z.y.getMax());
-                f.zSequence.y.setMin(f.z.y.getMin());
-                string strRecognition = f.zSequence.y.predictorEncodeBinaryLinearString_Neural(theDoubleArray, f.guiParameters.bm_mode, num + 1, inputPer);
+                f.sequencePredictor.y.setMax(f.predictor.y.getMax());
+                f.sequencePredictor.y.setMin(f.predictor.y.getMin());
+                string strRecognition = f.sequencePredictor.y.predictorEncodeBinaryLinearString_Neural(theDoubleArray, f.guiParameters.bm_mode, num + 1, inputPer);
 
                 if (strRecognition == null)
                 {
                     f.output.appendLine("Recognition string error!");
                 }
                 
-                StreamWriter sw = new StreamWriter(f.z.x.getRecognitionFile());
+                StreamWriter sw = new StreamWriter(f.predictor.x.getRecognitionFile());
                 sw.Write(strRecognition);
                 sw.Close();
                 Thread.Sleep(50);
@@ -377,10 +377,10 @@ namespace Predictor1
                 getDouble1();
 
 
-                f.zSequence.y.setMax(f.z.y.getMax());
-                f.zSequence.y.setMin(f.z.y.getMin());
+                f.sequencePredictor.y.setMax(f.predictor.y.getMax());
+                f.sequencePredictor.y.setMin(f.predictor.y.getMin());
                 // Unlike the linear path, num is passed without the extra record.
-                string strRecognition = f.zSequence.y.predictorEncodeBinaryExpString_Neural(theDoubleArray, f.guiParameters.bm_mode, num, inputPer);
+                string strRecognition = f.sequencePredictor.y.predictorEncodeBinaryExpString_Neural(theDoubleArray, f.guiParameters.bm_mode, num, inputPer);
 
                 if (strRecognition == null)
                 {
@@ -390,19 +390,19 @@ namespace Predictor1
                 if (canPrint)
                     f.output.appendLine(strRecognition);
 
-                StreamWriter sw = new StreamWriter(f.z.x.getRecognitionFile());
+                StreamWriter sw = new StreamWriter(f.predictor.x.getRecognitionFile());
                 sw.Write(strRecognition);
                 sw.Close();
                 Thread.Sleep(50);
                 double[] dArrayResults1 = null;
                 // Decoding is relative to the newest record, so it is set as current before
                 // predicting.
-                f.z.y.predictorDecodeBinaryExpSetCurrentRecord(abmRecognitionTextList_Reco[abmRecognitionTextList_Reco.Count - 1]);
+                f.predictor.y.predictorDecodeBinaryExpSetCurrentRecord(abmRecognitionTextList_Reco[abmRecognitionTextList_Reco.Count - 1]);
                 // Only modes 1 and 2 are handled; any other mode ends the forecast silently.
                 if (f.guiParameters.bm_mode == 1)
-                    dArrayResults1 = f.z.predictorBinaryExpPlus_PredictMaxAvg(false, f.guiParameters.max0_avg1);
+                    dArrayResults1 = f.predictor.predictorBinaryExpPlus_PredictMaxAvg(false, f.guiParameters.max0_avg1);
                 else if (f.guiParameters.bm_mode == 2)
-                    dArrayResults1 = f.z.predictorBinaryExpMinus_PredictMaxAvg(false, f.guiParameters.max0_avg1);
+                    dArrayResults1 = f.predictor.predictorBinaryExpMinus_PredictMaxAvg(false, f.guiParameters.max0_avg1);
                 else
                     return;
 

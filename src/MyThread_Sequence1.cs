@@ -35,18 +35,18 @@ namespace Predictor1
 
 
         /// <summary>
-        /// Trains the exponential Plus predictor on zSequence. The neural data is encoded with the
-        /// max and min of f.z.y, not of zSequence.
+        /// Trains the exponential Plus predictor on sequencePredictor. The neural data is encoded with the
+        /// max and min of f.predictor.y, not of sequencePredictor.
         /// </summary>
         public void startExpTestPlus(object o)
         {
-            f.zSequence.predictorBinaryExpPlus_Train();
+            f.sequencePredictor.predictorBinaryExpPlus_Train();
             myList_Neuraldata = null;
 
-            myList_Neuraldata = f.zSequence.y.predictorEncodeBinaryExpList_Neural(f.z.y.getMax(), f.z.y.getMin(), f.guiParameters.bm_mode);
+            myList_Neuraldata = f.sequencePredictor.y.predictorEncodeBinaryExpList_Neural(f.predictor.y.getMax(), f.predictor.y.getMin(), f.guiParameters.bm_mode);
             myList_OriginalData = null;
 
-            myList_OriginalData = f.zSequence.y.predictorEncodeBinaryLinearList_Original();
+            myList_OriginalData = f.sequencePredictor.y.predictorEncodeBinaryLinearList_Original();
 
             f.output.appendLine(myList_Neuraldata.Count + "");
             f.output.appendLine(myList_OriginalData.Count + "");

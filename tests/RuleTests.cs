@@ -25,12 +25,12 @@ namespace Predictor1.Tests
                 Ui.click(f, "Train", "Exponential");
 
                 Assert.Equal(3, Ui.output(f).Split('\n').Count(l => l.StartsWith("Training fails!")));
-                Assert.False(f.z.x.isTrained());
+                Assert.False(f.predictor.x.isTrained());
                 Assert.Equal(0, f.guiParameters.linear0_exp1);
 
                 f.Controls["textBox1"].Text = Ui.DataFile;
                 Ui.click(f, "Train", "Exponential");
-                Assert.True(f.z.x.isTrained());
+                Assert.True(f.predictor.x.isTrained());
                 Assert.Equal(1, f.guiParameters.linear0_exp1);
             }
             File.Delete(threeRecords);
