@@ -186,7 +186,7 @@ namespace Predictor1
 
             // Each step drops the oldest record: step b copies entries b onward, so the window
             // length stays constant while the list grows by one per step.
-            for (int b = 0; b < 10; b++)
+            for (int b = 0; b < Predict10; b++)
             {
                 f.output.appendLine("" + b);
                 abmRecognitionTextList_Reco1.Clear();
@@ -280,7 +280,7 @@ namespace Predictor1
             abmRecognitionTextList_Reco1 = new List<double[]>();
 
 
-            for (int b = 0; b < 10; b++)
+            for (int b = 0; b < Predict10; b++)
             {
                 f.output.appendLine("" + b);
                 abmRecognitionTextList_Reco1.Clear();
