@@ -48,11 +48,11 @@ namespace Predictor1
         {
             // The valid column range comes from the width of the first original row. A number
             // out of that range gets the same message as one that does not parse.
-            int ss = f.myThread1.myList_OriginalData[0].Length;
-            int ResultForCharN = 0;
+            int columnCount = f.myThread1.myList_OriginalData[0].Length;
+            int chartColumn = 0;
 
-            try { ResultForCharN = int.Parse(f.textBox4.Text); if (ResultForCharN < 0 || ResultForCharN >= ss) throw new ArgumentOutOfRangeException(); }
-            catch { f.output.appendLine("Invalid char number.\nPlease enter a number between 0 and " + (ss - 1)); return; }
+            try { chartColumn = int.Parse(f.textBox4.Text); if (chartColumn < 0 || chartColumn >= columnCount) throw new ArgumentOutOfRangeException(); }
+            catch { f.output.appendLine("Invalid char number.\nPlease enter a number between 0 and " + (columnCount - 1)); return; }
             
 
             chart1.Series["Original"].Points.Clear();
@@ -65,16 +65,16 @@ namespace Predictor1
                 // appears twice, at x = 0 and x = 1. This needs at least two original rows.
                 if (q > 0)
                 {
-                    chart1.Series["Original"].Points.AddXY(q + "", f.myThread1.myList_OriginalData[q][ResultForCharN]);
-                    chart1.Series["Forecast"].Points.AddXY(q + "", f.myThread1.myList_Results[q][ResultForCharN]);
+                    chart1.Series["Original"].Points.AddXY(q + "", f.myThread1.myList_OriginalData[q][chartColumn]);
+                    chart1.Series["Forecast"].Points.AddXY(q + "", f.myThread1.myList_Results[q][chartColumn]);
                 }
 
                 if (q == 0)
                 {
                   //display two time
                   
-                    chart1.Series["Original"].Points.AddXY(q + "", f.myThread1.myList_OriginalData[1][ResultForCharN]);
-                    chart1.Series["Forecast"].Points.AddXY(q + "", f.myThread1.myList_Results[1][ResultForCharN]);
+                    chart1.Series["Original"].Points.AddXY(q + "", f.myThread1.myList_OriginalData[1][chartColumn]);
+                    chart1.Series["Forecast"].Points.AddXY(q + "", f.myThread1.myList_Results[1][chartColumn]);
                 }
             }
 
@@ -82,16 +82,16 @@ namespace Predictor1
              // row is the single step past the data and is drawn on the forecast series only.
              // Example: 50 original rows give forecast points 0..50.
              q = f.myThread1.myList_OriginalData.Count;
-             chart1.Series["Forecast"].Points.AddXY(q + "", f.myThread1.myList_Results[q][ResultForCharN]);
+             chart1.Series["Forecast"].Points.AddXY(q + "", f.myThread1.myList_Results[q][chartColumn]);
         }
 
         private void expChart10()
         {
-            int ss = f.myThread10.myList_OriginalData[0].Length;
-            int ResultForCharN = 0;
+            int columnCount = f.myThread10.myList_OriginalData[0].Length;
+            int chartColumn = 0;
 
-            try { ResultForCharN = int.Parse(f.textBox4.Text); if (ResultForCharN < 0 || ResultForCharN >= ss) throw new ArgumentOutOfRangeException(); }
-            catch { f.output.appendLine("Invalid char number.\nPlease enter a number between 0 and " + (ss - 1)); return; }
+            try { chartColumn = int.Parse(f.textBox4.Text); if (chartColumn < 0 || chartColumn >= columnCount) throw new ArgumentOutOfRangeException(); }
+            catch { f.output.appendLine("Invalid char number.\nPlease enter a number between 0 and " + (columnCount - 1)); return; }
             chart1.Series["Original"].Points.Clear();
             chart1.Series["Forecast"].Points.Clear();
 
@@ -101,25 +101,25 @@ namespace Predictor1
             {
                 if (q > 0)
                 {
-                    chart1.Series["Original"].Points.AddXY(q + "", f.myThread10.myList_OriginalData[q][ResultForCharN]);
-                    chart1.Series["Forecast"].Points.AddXY(q + "", f.myThread10.myList_Results[q][ResultForCharN]);
+                    chart1.Series["Original"].Points.AddXY(q + "", f.myThread10.myList_OriginalData[q][chartColumn]);
+                    chart1.Series["Forecast"].Points.AddXY(q + "", f.myThread10.myList_Results[q][chartColumn]);
                 }
 
                 if (q == 0)
                 {
                     //display two time
 
-                    chart1.Series["Original"].Points.AddXY(q + "", f.myThread10.myList_OriginalData[1][ResultForCharN]);
-                    chart1.Series["Forecast"].Points.AddXY(q + "", f.myThread10.myList_Results[1][ResultForCharN]);
+                    chart1.Series["Original"].Points.AddXY(q + "", f.myThread10.myList_OriginalData[1][chartColumn]);
+                    chart1.Series["Forecast"].Points.AddXY(q + "", f.myThread10.myList_Results[1][chartColumn]);
                 }
             }
 
             // The forecast rows past the original count are the ten-step tail, drawn on the
             // forecast series only.
             q = f.myThread10.myList_OriginalData.Count;
-            for (q = q; q < f.myThread10.myList_Results.Count; q++)
+            for (; q < f.myThread10.myList_Results.Count; q++)
             {
-                chart1.Series["Forecast"].Points.AddXY(q + "", f.myThread10.myList_Results[q][ResultForCharN]);
+                chart1.Series["Forecast"].Points.AddXY(q + "", f.myThread10.myList_Results[q][chartColumn]);
             }
         }
 
@@ -127,11 +127,11 @@ namespace Predictor1
 
         private void linearChart1()
         {
-            int ss = f.myThread1.myList_OriginalData[0].Length;
-            int ResultForCharN = 0;
+            int columnCount = f.myThread1.myList_OriginalData[0].Length;
+            int chartColumn = 0;
 
-            try { ResultForCharN = int.Parse(f.textBox4.Text); if (ResultForCharN < 0 || ResultForCharN >= ss) throw new ArgumentOutOfRangeException(); }
-            catch { f.output.appendLine("Invalid char number.\nPlease enter a number between 0 and " + (ss - 1)); return; }
+            try { chartColumn = int.Parse(f.textBox4.Text); if (chartColumn < 0 || chartColumn >= columnCount) throw new ArgumentOutOfRangeException(); }
+            catch { f.output.appendLine("Invalid char number.\nPlease enter a number between 0 and " + (columnCount - 1)); return; }
 
             
             chart1.Series["Original"].Points.Clear();
@@ -142,22 +142,22 @@ namespace Predictor1
             {
                 // The linear chart draws every row as it is, including row 0. Only the exponential
                 // charts repeat row 1 at x = 0.
-                chart1.Series["Original"].Points.AddXY(q + "", f.myThread1.myList_OriginalData[q][ResultForCharN]);
-                chart1.Series["Forecast"].Points.AddXY(q + "", f.myThread1.myList_Results[q][ResultForCharN]);
+                chart1.Series["Original"].Points.AddXY(q + "", f.myThread1.myList_OriginalData[q][chartColumn]);
+                chart1.Series["Forecast"].Points.AddXY(q + "", f.myThread1.myList_Results[q][chartColumn]);
             }
 
             q = f.myThread1.myList_OriginalData.Count;
-            chart1.Series["Forecast"].Points.AddXY(q + "", f.myThread1.myList_Results[q][ResultForCharN]);
+            chart1.Series["Forecast"].Points.AddXY(q + "", f.myThread1.myList_Results[q][chartColumn]);
         }
 
 
         private void linearChart10()
         {
-            int ss = f.myThread10.myList_OriginalData[0].Length;
-            int ResultForCharN = 0;
+            int columnCount = f.myThread10.myList_OriginalData[0].Length;
+            int chartColumn = 0;
 
-            try { ResultForCharN = int.Parse(f.textBox4.Text); if (ResultForCharN < 0 || ResultForCharN >= ss) throw new ArgumentOutOfRangeException(); }
-            catch { f.output.appendLine("Invalid char number.\nPlease enter a number between 0 and " + (ss - 1)); return; }
+            try { chartColumn = int.Parse(f.textBox4.Text); if (chartColumn < 0 || chartColumn >= columnCount) throw new ArgumentOutOfRangeException(); }
+            catch { f.output.appendLine("Invalid char number.\nPlease enter a number between 0 and " + (columnCount - 1)); return; }
 
             chart1.Series["Original"].Points.Clear();
             chart1.Series["Forecast"].Points.Clear();
@@ -166,14 +166,14 @@ namespace Predictor1
 
             for (q = 0; q < f.myThread10.myList_OriginalData.Count; q++)
             {
-                chart1.Series["Original"].Points.AddXY(q + "", f.myThread10.myList_OriginalData[q][ResultForCharN]);
-                chart1.Series["Forecast"].Points.AddXY(q + "", f.myThread10.myList_Results[q][ResultForCharN]);
+                chart1.Series["Original"].Points.AddXY(q + "", f.myThread10.myList_OriginalData[q][chartColumn]);
+                chart1.Series["Forecast"].Points.AddXY(q + "", f.myThread10.myList_Results[q][chartColumn]);
             }
 
             q = f.myThread10.myList_OriginalData.Count;
             for (; q < f.myThread10.myList_Results.Count; q++)
             {
-                chart1.Series["Forecast"].Points.AddXY(q + "", f.myThread10.myList_Results[q][ResultForCharN]);
+                chart1.Series["Forecast"].Points.AddXY(q + "", f.myThread10.myList_Results[q][chartColumn]);
             }
         }
 
