@@ -89,10 +89,8 @@ namespace Predictor1
             try
             {
                 
-                System.IO.StreamWriter oWrite;
-                oWrite = new System.IO.StreamWriter(f.predictor.x.getRecognitionFile());
-                string myline;
-                myline = "*" + '\r' + "\n" + i + '\r' + "\n*" + '\r' + "\n" + s + '\r' + "\n";
+                System.IO.StreamWriter oWrite = new System.IO.StreamWriter(f.predictor.x.getRecognitionFile());
+                string myline = "*" + '\r' + "\n" + i + '\r' + "\n*" + '\r' + "\n" + s + '\r' + "\n";
                 oWrite.Write(myline);
                 oWrite.Close();
 
@@ -196,9 +194,9 @@ namespace Predictor1
             // Integer mode prints without formatting; any other int0_real1 value gets the
             // formatted output.
             if (f.guiParameters.int0_real1 == 0)
-                (f.helper).printDArray_Noformat(dArrayResults);
+                f.helper.printDArray_Noformat(dArrayResults);
             else
-                (f.helper).printDArray(dArrayResults);
+                f.helper.printDArray(dArrayResults);
 
             f.output.appendLine("");
             return true;
@@ -285,8 +283,7 @@ namespace Predictor1
                 double[] dArray = abmRecognitionTextList_Reco1[j];
                 for (int i = 0; i < dArray.Length; i++)
                 {
-                    double d = dArray[i];
-                    theDoubleArray[k++] = d;
+                    theDoubleArray[k++] = dArray[i];
                 }
             }
             return theDoubleArray;

@@ -50,7 +50,7 @@ namespace Predictor1
                 limit = myList_Neuraldata.Count - 1;
             for (int a = 0; a < limit; a++)
             {
-                string strRecognize = myList_Neuraldata[a].ToString();
+                string strRecognize = myList_Neuraldata[a];
                 step5b_WriteToFile(strRecognize, a);
                 // Recognition always gets index 0 here, unlike the exponential pass, which passes
                 // the window index.
@@ -96,7 +96,7 @@ namespace Predictor1
                 limit = myList_Neuraldata.Count - 1;
             for (int a = 0; a < limit; a++)
             {
-                string strRecognize = myList_Neuraldata[a].ToString();
+                string strRecognize = myList_Neuraldata[a];
                 step5b_WriteToFile(strRecognize, a);
                 booval = step5c_recognition(0);
                 if (!booval) return;
@@ -139,7 +139,7 @@ namespace Predictor1
                 limit = myList_Neuraldata.Count - 1;
             for (int a = 0; a < limit; a++)
             {
-                string strRecognize = myList_Neuraldata[a].ToString();
+                string strRecognize = myList_Neuraldata[a];
                 step5b_WriteToFile(strRecognize, a);
                 booval = step5c_recognition(a);
                 if (!booval) return;
@@ -190,12 +190,10 @@ namespace Predictor1
             {
                 f.output.appendLine("" + b);
                 abmRecognitionTextList_Reco1.Clear();
-                double[] temp = abmRecognitionTextList_Reco[0];
 
                 for (int c = b; c < abmRecognitionTextList_Reco.Count; c++)
                 {
-                    temp = abmRecognitionTextList_Reco[c];
-                    abmRecognitionTextList_Reco1.Add(temp);
+                    abmRecognitionTextList_Reco1.Add(abmRecognitionTextList_Reco[c]);
                 }
 
                 if (canPrint)
@@ -284,12 +282,10 @@ namespace Predictor1
             {
                 f.output.appendLine("" + b);
                 abmRecognitionTextList_Reco1.Clear();
-                double[] temp = abmRecognitionTextList_Reco[0];
 
                 for (int c = b; c < abmRecognitionTextList_Reco.Count; c++)
                 {
-                    temp = abmRecognitionTextList_Reco[c];
-                    abmRecognitionTextList_Reco1.Add(temp);
+                    abmRecognitionTextList_Reco1.Add(abmRecognitionTextList_Reco[c]);
                 }
 
                 int num = abmRecognitionTextList_Reco1.Count;
@@ -361,12 +357,10 @@ namespace Predictor1
             {
                 f.output.appendLine("" + b);
                 abmRecognitionTextList_Reco1.Clear();
-                double[] temp = abmRecognitionTextList_Reco[0];
 
                 for (int c = b; c < abmRecognitionTextList_Reco.Count; c++)
                 {
-                    temp = abmRecognitionTextList_Reco[c];
-                    abmRecognitionTextList_Reco1.Add(temp);
+                    abmRecognitionTextList_Reco1.Add(abmRecognitionTextList_Reco[c]);
                 }
 
                 if (canPrint)

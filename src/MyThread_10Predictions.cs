@@ -8,7 +8,6 @@ namespace Predictor1
         public MyThread_10Predictions(Form1 f1)
             : base(f1)
         {
-            this.f = f1;
         }
         public void startInt(object o)
         {

@@ -52,15 +52,14 @@ namespace Predictor1
             f.output.appendLine(myList_OriginalData.Count + "");
 
             myList_Results = null;
-            myList_Results = new System.Collections.Generic.List<double[]>();
+            myList_Results = new List<double[]>();
 
             // A 250 ms pause per row: the loop takes Count × 0.25 s, for example 40 s for 160
             // rows. It leaves myList_Results empty.
             for (int i = 0; i < myList_Neuraldata.Count; i++)
             {
-                string s = myList_Neuraldata[i].ToString();
+                string s = myList_Neuraldata[i];
 
-                string s1 = "*" + '\r' + "\n" + i + '\r' + "\n" + "*" + '\r' + "\n" + s + '\r' + "\n";
                 f.output.appendText(s + "\n");
                 
                 Thread.Sleep(250);
